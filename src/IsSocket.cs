@@ -62,6 +62,11 @@ namespace DalviTo
           // 名前の解決ができないときの処理
           strResult = ex.Message;
         }
+        catch (SocketException ex)
+        {
+          // 名前の解決ができないときの処理 (Mono)
+          strResult = ex.Message;
+        }
 
         // オブジェクトを解放
         objPing.Dispose();
