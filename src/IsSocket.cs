@@ -85,8 +85,8 @@ namespace DalviTo
       // ログ
       Log = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff ") + "TCPc>未接続(Disconnect)" + "\r\n";
 
-      // Only SocketException is caught here; other exceptions, such as a null bSend, reach the
-      // caller.
+      // SocketException, and a failed connect that task.Wait wraps in AggregateException, are
+      // caught here; other exceptions, such as a null bSend, reach the caller.
       try
       {
         TcpClient tClient = new TcpClient();
@@ -113,7 +113,7 @@ namespace DalviTo
           return strResult;
         }
 
-        // GetStream throws if the connection failed, and that exception is caught below.
+        // A refused connect throws from task.Wait above, and that exception is caught below.
         NetworkStream networkStream = tClient.GetStream();
         strResult = "TCP_Client\r\nStream";
 
@@ -251,6 +251,11 @@ namespace DalviTo
         // The exception message replaces the step status as the return value, and Log keeps the
         // entries made before the failure.
         strResult = ex.Message;
+      }
+      catch (AggregateException ex)
+      {
+        // The connect error's own message becomes the result, as for a SocketException.
+        strResult = ex.InnerException.Message;
       }
 
       // 返信

@@ -33,5 +33,25 @@ namespace DalviTo.Tests
           .SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address));
       }
     }
+
+    [Fact]
+    public void TcpClient_RefusedPeerShowsTheErrorAndGoesOn()
+    {
+      int iPort = Ui.FreePort();
+      string sRefused = Assert.Throws<SocketException>(() => new TcpClient().Connect(IPAddress.Loopback, iPort)).Message;
+
+      using (Form1 f = Ui.Open())
+      {
+        Ui.Loopback(f, iPort, Ui.FreePort());
+        Ui.Set(f, "TextBox_Send", "HELLO[0D]");
+        Ui.MouseDown(f, "TCP_Client_ToolStripMenuItem");
+        Ui.Click(f, "Button_Send");
+
+        Assert.Equal(sRefused, Ui.Text(f, "Label_Note"));
+        Assert.Contains("送信>HELLO[0D]\r\n", Ui.Text(f, "TextBox_History"));
+        Assert.DoesNotContain("受信>", Ui.Text(f, "TextBox_History"));
+        Assert.Equal("TCP client", Ui.Text(f, "Label_Mode"));
+      }
+    }
   }
 }
