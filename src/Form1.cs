@@ -169,7 +169,8 @@ namespace DalviTo
                                 sWork = BeSocket.TCP_Client( ref SD );
 
                                 // リターンデータを格納し文字型に変換（画面表示用）
-                                sWork = Encoding.Default.GetString( BeSocket.bReceive );
+                                if ( BeSocket.bReceive != null )
+                                    sWork = Encoding.Default.GetString( BeSocket.bReceive );
                             }
                         }
                         // The outer loop stops at the first interface that is up and answers the
@@ -308,6 +309,7 @@ namespace DalviTo
 
                     // データを送受信するためのメソッド
                     string sLog = "";
+                    BeSocket.bReceive = null;
                     sWork = BeSocket.TCP_Client( ref sLog );
                     // The history line is added only when bReceive is non-null. A failed or empty
                     // exchange shows only the status text in Label_Note.

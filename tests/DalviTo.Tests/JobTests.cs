@@ -87,8 +87,20 @@ namespace DalviTo.Tests
     [Fact]
     public void TcpClient_RefusedPeerShowsTheErrorAndGoesOn()
     {
-      int iPort = Ui.FreePort();
-      string sRefused = Assert.Throws<SocketException>(() => new TcpClient().Connect(IPAddress.Loopback, iPort)).Message;
+      // One good exchange first, then the peer stops: the refused 送信 must not show the old reply.
+      TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
+      peer.Start();
+      int iPort = ((IPEndPoint)peer.LocalEndpoint).Port;
+      Thread th = new Thread(() =>
+      {
+        using (TcpClient c = peer.AcceptTcpClient())
+        {
+          c.GetStream().Read(new byte[1024], 0, 1024);
+          c.GetStream().Write(Encoding.ASCII.GetBytes("ACK\r"), 0, 4);
+          Thread.Sleep(300);
+        }
+      });
+      th.Start();
 
       using (Form1 f = Ui.Open())
       {
@@ -96,10 +108,15 @@ namespace DalviTo.Tests
         Ui.Set(f, "TextBox_Send", "HELLO[0D]");
         Ui.MouseDown(f, "TCP_Client_ToolStripMenuItem");
         Ui.Click(f, "Button_Send");
+        th.Join();
+        peer.Stop();
+        string sRefused = Assert.Throws<SocketException>(() => new TcpClient().Connect(IPAddress.Loopback, iPort)).Message;
+        Ui.Click(f, "Button_Send");
 
         Assert.Equal(sRefused, Ui.Text(f, "Label_Note"));
-        Assert.Contains("送信>HELLO[0D]\r\n", Ui.Text(f, "TextBox_History"));
-        Assert.DoesNotContain("受信>", Ui.Text(f, "TextBox_History"));
+        string sHistory = Ui.Text(f, "TextBox_History");
+        Assert.EndsWith("送信>HELLO[0D]\r\n", sHistory);
+        Assert.Single(sHistory.Split('\n'), l => l.Contains("受信>"));
         Assert.Equal("TCP client", Ui.Text(f, "Label_Mode"));
       }
     }
