@@ -52,17 +52,7 @@ namespace DalviTo.Tests
       TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
       peer.Start();
       string sGot = null;
-      Thread th = new Thread(() =>
-      {
-        using (TcpClient c = peer.AcceptTcpClient())
-        {
-          byte[] b = new byte[1024];
-          sGot = Encoding.ASCII.GetString(b, 0, c.GetStream().Read(b, 0, b.Length));
-          c.GetStream().Write(Encoding.ASCII.GetBytes("OK\r\n"), 0, 4);
-          Thread.Sleep(300);
-        }
-      });
-      th.Start();
+      Thread th = Ui.AnswerOnce(peer, "OK\r\n", sRequest => sGot = sRequest);
 
       using (Form1 f = Ui.Open())
       {
@@ -91,16 +81,7 @@ namespace DalviTo.Tests
       TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
       peer.Start();
       int iPort = ((IPEndPoint)peer.LocalEndpoint).Port;
-      Thread th = new Thread(() =>
-      {
-        using (TcpClient c = peer.AcceptTcpClient())
-        {
-          c.GetStream().Read(new byte[1024], 0, 1024);
-          c.GetStream().Write(Encoding.ASCII.GetBytes("ACK\r"), 0, 4);
-          Thread.Sleep(300);
-        }
-      });
-      th.Start();
+      Thread th = Ui.AnswerOnce(peer, "ACK\r", sRequest => { });
 
       using (Form1 f = Ui.Open())
       {

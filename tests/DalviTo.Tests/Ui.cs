@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 
 // One display and one set of user settings serve every test, so they run one at a time.
@@ -95,6 +96,23 @@ namespace DalviTo.Tests
       int iPort = ((IPEndPoint)l.LocalEndpoint).Port;
       l.Stop();
       return iPort;
+    }
+
+    // A peer device that takes one request, hands it to got, answers sReply and stays a moment.
+    public static System.Threading.Thread AnswerOnce(TcpListener peer, string sReply, Action<string> got)
+    {
+      System.Threading.Thread th = new System.Threading.Thread(() =>
+      {
+        using (TcpClient c = peer.AcceptTcpClient())
+        {
+          byte[] b = new byte[1024];
+          got(Encoding.ASCII.GetString(b, 0, c.GetStream().Read(b, 0, b.Length)));
+          c.GetStream().Write(Encoding.ASCII.GetBytes(sReply), 0, sReply.Length);
+          System.Threading.Thread.Sleep(300);
+        }
+      });
+      th.Start();
+      return th;
     }
 
     // Both addresses on loopback and the given ports, so that a mode can start.
