@@ -262,13 +262,14 @@ namespace DalviTo
                 return;
             }
 
-            // Reset clears the name chosen last time. If the dialog is cancelled, FileName is
-            // empty, the StreamWriter constructor throws, and the empty catch swallows it, so
-            // nothing is written.
+            // Reset clears the name chosen last time, so a cancelled dialog leaves FileName empty
+            // and nothing is written; a file that can't be written shows the error.
             saveFileDialog1.Reset();
             saveFileDialog1.Filter = "テキストファイル(*.txt)|*.txt|すべてのファイル(*.*)|*.*";
             // 表示
             saveFileDialog1.ShowDialog();
+            if ( saveFileDialog1.FileName == "" )
+                return;
 
             try
             {
@@ -278,8 +279,9 @@ namespace DalviTo
                 writer.WriteLine( TextBox_History.Text );
                 writer.Close();
             }
-            catch ( Exception )
+            catch ( Exception ex )
             {
+                Label_Note.Text = ex.Message;
             }
         }
 
@@ -305,7 +307,7 @@ namespace DalviTo
                     string sSend = SendMake( TextBox_Send.Text );
 
                     // 文字列をByte型配列に変換        
-                    BeSocket.bSend = System.Text.Encoding.Default.GetBytes( sSend );
+                    BeSocket.bSend = SendBytes( sSend );
 
                     // データを送受信するためのメソッド
                     string sLog = "";
@@ -345,7 +347,7 @@ namespace DalviTo
                     string sSend = SendMake( TextBox_Send.Text );
 
                     // 文字列をByte型配列に変換        
-                    BeSocket.bSend = System.Text.Encoding.Default.GetBytes( sSend );
+                    BeSocket.bSend = SendBytes( sSend );
 
                     BeSocket.udp.Send(  BeSocket.bSend,
                                         BeSocket.bSend.Length,
@@ -370,7 +372,7 @@ namespace DalviTo
                 return;
 
             string sSend = SendMake( TextBox_Send.Text );
-            BeSocket.bSend = System.Text.Encoding.Default.GetBytes( sSend );
+            BeSocket.bSend = SendBytes( sSend );
 
             string sLog = "";
             string sWork = BeSocket.TCP_ServerReceive( ref sLog );
@@ -438,17 +440,32 @@ namespace DalviTo
             string sSend = sNote;
 
             // Turns each "[XX]" token into the single character with that code, for every XX from
-            // 00 to FF, so "ABC[0D]" becomes "ABC" followed by a CR. Only upper-case hex is
-            // matched, so "[0d]" is sent as typed.
+            // 00 to 7F, so "ABC[0D]" becomes "ABC" followed by a CR; 80 to FF become U+F780 to
+            // U+F7FF, which SendBytes sends as that byte. Only upper-case hex is matched, so
+            // "[0d]" is sent as typed.
             for ( int k = 0; k < 256; k++ )
             {
                 string sEntry = "[" + k.ToString( "X2" ).ToUpper() + "]";
                 // The loop runs in ascending order, so a character produced by an earlier pass can
                 // combine with the following text into a token that a later pass then replaces.
-                sSend = sSend.Replace( sEntry, ((char)k).ToString() );
+                sSend = sSend.Replace( sEntry, ((char)( k < 0x80 ? k : 0xF700 + k )).ToString() );
             }
 
             return sSend;
+        }
+
+        private byte[] SendBytes( string sSend )
+        {
+            // The typed text is encoded with Encoding.Default, each [80] - [FF] code as its own byte.
+            MemoryStream mStream = new MemoryStream();
+            foreach ( string sPart in Regex.Split( sSend, "([\uF780-\uF7FF])" ) )
+            {
+                byte[] bPart = ( sPart.Length == 1 && sPart[ 0 ] >= '\uF780' && sPart[ 0 ] <= '\uF7FF' )
+                    ? new byte[] { (byte)( sPart[ 0 ] - 0xF700 ) }
+                    : Encoding.Default.GetBytes( sPart );
+                mStream.Write( bPart, 0, bPart.Length );
+            }
+            return mStream.ToArray();
         }
 
         /// <summary>
@@ -470,7 +487,7 @@ namespace DalviTo
                 BeSocket.sAddress = TextBox_Address2.Text;
             }
 
-            if ( !int.TryParse( TextBox_SendPort.Text, out int i ) )
+            if ( !int.TryParse( TextBox_SendPort.Text, out int i ) || i <= IPEndPoint.MinPort || i > IPEndPoint.MaxPort )
             {
                 Label_Note.Text = "正しい送信ポートを入力してください";
                 return false;
@@ -479,7 +496,7 @@ namespace DalviTo
             BeSocket.iSendPort = int.Parse( TextBox_SendPort.Text );
 
             //-----
-            if ( !int.TryParse( TextBox_ReceivePort.Text, out i ) )
+            if ( !int.TryParse( TextBox_ReceivePort.Text, out i ) || i < IPEndPoint.MinPort || i > IPEndPoint.MaxPort )
             {
                 Label_Note.Text = "正しい受信ポートを入力してください";
                 return false;
@@ -503,12 +520,13 @@ namespace DalviTo
                 sM = "0x" + sM;
 
                 // int.TryParse never accepts a "0x" prefix, so valid hex always takes the
-                // Convert.ToInt32 path. The else branch is reached only if TryParse succeeds.
+                // Convert.ToByte path, which also refuses a value above FF. The else branch is
+                // reached only if TryParse succeeds.
                 if ( !int.TryParse( sM, out int J ) )
                 {
                     try
                     {
-                        J = Convert.ToInt32( sM, 16 );
+                        J = Convert.ToByte( sM, 16 );
                     }
                     catch
                     {
@@ -524,7 +542,8 @@ namespace DalviTo
                 }
             }
 
-            if ( !int.TryParse( TextBox_TimeOut.Text, out i ) )
+            // Ping refuses a negative time-out.
+            if ( !int.TryParse( TextBox_TimeOut.Text, out i ) || i < 0 )
             {
                 Label_Note.Text = "正しいタイムアウトを入力してください";
                 return false;
@@ -544,7 +563,8 @@ namespace DalviTo
 
             //-----
 
-            if ( !int.TryParse( TextBox_Interval.Text, out i ) )
+            // The timers take only an interval above 0.
+            if ( !int.TryParse( TextBox_Interval.Text, out i ) || i <= 0 )
             {
                 Label_Note.Text = "正しいインターバルを入力してください";
                 return false;
@@ -612,8 +632,7 @@ namespace DalviTo
                                                  BeSocket.iReceivePort );
                 BeSocket.udp = new UdpClient( Api );
 
-                // A timer interval of 0 or less makes the Interval setter throw. InputOK only
-                // checks that the field is an integer.
+                // InputOK has checked that the interval is above 0, as the Interval setter needs.
                 Timer_UDP.Interval = int.Parse( TextBox_Interval.Text );
                 Timer_UDP.Enabled = true;
             }
@@ -639,11 +658,20 @@ namespace DalviTo
             {
                 BeSocket.sAddress = TextBox_Address1.Text;
 
-                // Start throws if the port is already in use. Nothing here catches it, and by then
-                // the menu items are already switched to the running state.
-                BeSocket.listener = new TcpListener( IPAddress.Parse( BeSocket.sAddress ),
-                                                     BeSocket.iReceivePort );
-                BeSocket.listener.Start();
+                // A bad 自 IPアドレス, or a receive port already in use, ends the mode again and
+                // shows the error.
+                try
+                {
+                    BeSocket.listener = new TcpListener( IPAddress.Parse( BeSocket.sAddress ),
+                                                         BeSocket.iReceivePort );
+                    BeSocket.listener.Start();
+                }
+                catch ( Exception ex ) when ( ex is FormatException || ex is SocketException )
+                {
+                    CanselJob();
+                    Label_Note.Text = ex.Message;
+                    return;
+                }
 
                 Timer_TCP.Interval = int.Parse( TextBox_Interval.Text );
                 Timer_TCP.Enabled = true;
@@ -682,7 +710,18 @@ namespace DalviTo
             Help_ToolStripMenuItem.Enabled = false;
             Button_Send.Enabled = true;
             TextBox_Send.Enabled = true;
-            UDPReceiveJob();
+            // A bad 自 IPアドレス, or a receive port already in use, ends the mode again and shows
+            // the error.
+            try
+            {
+                UDPReceiveJob();
+            }
+            catch ( Exception ex ) when ( ex is FormatException || ex is SocketException )
+            {
+                CanselJob();
+                Label_Note.Text = ex.Message;
+                return;
+            }
             GroupBox_Set.Enabled = false;
         }
 

@@ -85,11 +85,13 @@ namespace DalviTo
       // ログ
       Log = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff ") + "TCPc>未接続(Disconnect)" + "\r\n";
 
-      // SocketException, and a failed connect that task.Wait wraps in AggregateException, are
-      // caught here; other exceptions, such as a null bSend, reach the caller.
+      // SocketException, a stream error (IOException), and a failed connect that task.Wait wraps
+      // in AggregateException, are caught here; other exceptions, such as a null bSend, reach the
+      // caller. The client is closed on every path.
+      TcpClient tClient = null;
       try
       {
-        TcpClient tClient = new TcpClient();
+        tClient = new TcpClient();
         // The connect runs asynchronously so that the wait below can limit it to iTimeOutMiriSec.
         Task task = tClient.ConnectAsync(sAddress, iSendPort);
         // The result and log already say "Connect" before the connect has finished; a timeout
@@ -257,6 +259,16 @@ namespace DalviTo
         // The connect error's own message becomes the result, as for a SocketException.
         strResult = ex.InnerException.Message;
       }
+      catch (IOException ex)
+      {
+        // A peer that resets the link during the write or read.
+        strResult = ex.Message;
+      }
+      finally
+      {
+        if (tClient != null)
+          tClient.Close();
+      }
 
       // 返信
       return strResult;
@@ -272,7 +284,8 @@ namespace DalviTo
       Log = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff ") + "TCPs>未接続(Disconnect)" + "\r\n";
 
       // This assignment replaces the "Disconnect" entry written just above, so that line never
-      // reaches the caller.
+      // reaches the caller. The accepted client is closed on every path.
+      TcpClient tClient = null;
       try
       {
         // ログ
@@ -289,7 +302,7 @@ namespace DalviTo
         }
 
         // TCPクライアントを受け付ける
-        TcpClient tClient = listener.AcceptTcpClient();
+        tClient = listener.AcceptTcpClient();
 
         // ログ
         Log = Log + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff ") + "TCPs>接続待機(Accept)" + "\r\n";
@@ -424,6 +437,16 @@ namespace DalviTo
       {
         // Listener or stream socket errors come back as the message text in place of a status.
         strResult = ex.Message;
+      }
+      catch (IOException ex)
+      {
+        // A client that resets the link during the read or the reply.
+        strResult = ex.Message;
+      }
+      finally
+      {
+        if (tClient != null)
+          tClient.Close();
       }
 
       // 返信

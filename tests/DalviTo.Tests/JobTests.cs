@@ -57,16 +57,16 @@ namespace DalviTo.Tests
       using (Form1 f = Ui.Open())
       {
         Ui.Loopback(f, ((IPEndPoint)peer.LocalEndpoint).Port, Ui.FreePort());
-        Ui.Set(f, "TextBox_Send", "A[0d]B[0D]");
+        Ui.Set(f, "TextBox_Send", "A[0d]B[0D][FF]");
         Ui.Get<CheckBox>(f, "CheckBox_Log").Checked = true;
         Ui.MouseDown(f, "TCP_Client_ToolStripMenuItem");
         Ui.Click(f, "Button_Send");
         th.Join();
 
-        // Only upper-case codes are turned into bytes.
-        Assert.Equal("A[0d]B\r", sGot);
+        // Only upper-case codes are turned into bytes, [FF] too.
+        Assert.Equal("A[0d]B\r\u00FF", sGot);
         string sHistory = Ui.Text(f, "TextBox_History");
-        Assert.Contains("送信>A[0d]B[0D]\r\n", sHistory);
+        Assert.Contains("送信>A[0d]B[0D][FF]\r\n", sHistory);
         Assert.Contains("TCPc>接続(Connect)", sHistory);
         Assert.Contains("受信>OK[0D][0A]\r\n", sHistory);
         Assert.Equal("TCP_Client\r\nReceive", Ui.Text(f, "Label_Note"));
@@ -124,6 +124,27 @@ namespace DalviTo.Tests
         string sHistory = Ui.Text(f, "TextBox_History");
         int iReceived = sHistory.IndexOf("受信>PING\r\n");
         Assert.True(iReceived >= 0 && sHistory.IndexOf("送信>PONG[0D]\r\n") > iReceived, sHistory);
+
+        // A client that resets the link before the reply shows an error and the mode goes on.
+        TcpClient r = new TcpClient();
+        r.Connect(IPAddress.Loopback, iPort);
+        r.GetStream().Write(Encoding.ASCII.GetBytes("PING"), 0, 4);
+        r.LingerState = new LingerOption(true, 0);
+        r.Close();
+        Thread.Sleep(100);
+        Ui.Tick(f, "Timer_TCP");
+        Assert.NotEqual("TCP_Server\r\nReceive", Ui.Text(f, "Label_Note"));
+        Assert.Equal("TCP server", Ui.Text(f, "Label_Mode"));
+
+        // A receive port in use ends the mode again with the error.
+        Ui.MouseDown(f, "Stop_ToolStripMenuItem");
+        TcpListener busy = new TcpListener(IPAddress.Loopback, iPort);
+        busy.Start();
+        Ui.MouseDown(f, "TCP_Server_ToolStripMenuItem");
+        busy.Stop();
+        Assert.Equal("設定", Ui.Text(f, "Label_Mode"));
+        Assert.True(Ui.Get<GroupBox>(f, "GroupBox_Set").Enabled);
+        Assert.NotEqual("", Ui.Text(f, "Label_Note"));
       }
     }
 
@@ -135,6 +156,12 @@ namespace DalviTo.Tests
       using (Form1 f = Ui.Open())
       {
         Ui.Loopback(f, ((IPEndPoint)peer.Client.LocalEndPoint).Port, iPort);
+        // With no IPv4 address of its own found, the mode does not start.
+        Ui.Set(f, "TextBox_Address1", "");
+        Ui.MouseDown(f, "UDP_SendReceive_ToolStripMenuItem");
+        Assert.Equal("設定", Ui.Text(f, "Label_Mode"));
+
+        Ui.Set(f, "TextBox_Address1", "127.0.0.1");
         Ui.MouseDown(f, "UDP_SendReceive_ToolStripMenuItem");
         Ui.Set(f, "TextBox_Address2", "");
 
@@ -180,10 +207,14 @@ namespace DalviTo.Tests
         ("TextBox_Address2", "abc", "正しい相手IPアドレスを入力してください"),
         ("TextBox_SendPort", "x", "正しい送信ポートを入力してください"),
         ("TextBox_ReceivePort", "", "正しい受信ポートを入力してください"),
+        ("TextBox_ReceivePort", "70000", "正しい受信ポートを入力してください"),
         ("TextBox_Delimiter", "G", "正しいデリミタを入力してください\r\n【例】制御コードCRの場合、0D(16進表記)と入力します"),
+        ("TextBox_Delimiter", "100", "正しいデリミタを入力してください\r\n【例】制御コードCRの場合、0D(16進表記)と入力します"),
         ("TextBox_TimeOut", "1s", "正しいタイムアウトを入力してください"),
+        ("TextBox_TimeOut", "-1", "正しいタイムアウトを入力してください"),
         ("TextBox_WaitTime", "x", "正しいウエイトタイムを入力してください"),
         ("TextBox_Interval", "x", "正しいインターバルを入力してください"),
+        ("TextBox_Interval", "0", "正しいインターバルを入力してください"),
       };
       TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
       peer.Start();

@@ -106,7 +106,7 @@ namespace DalviTo.Tests
         using (TcpClient c = peer.AcceptTcpClient())
         {
           byte[] b = new byte[1024];
-          got(Encoding.ASCII.GetString(b, 0, c.GetStream().Read(b, 0, b.Length)));
+          got(Encoding.GetEncoding(28591).GetString(b, 0, c.GetStream().Read(b, 0, b.Length)));
           c.GetStream().Write(Encoding.ASCII.GetBytes(sReply), 0, sReply.Length);
           System.Threading.Thread.Sleep(300);
         }
