@@ -108,22 +108,18 @@ namespace DalviTo
             CanselJob();
             TextBox_Address1.Select();
 
-            NetworkInterface[] NI = NetworkInterface.GetAllNetworkInterfaces();
-            foreach ( NetworkInterface network in NI )
+            foreach ( NetworkInterface network in NetworkInterface.GetAllNetworkInterfaces() )
             {
                 if ( network.OperationalStatus == OperationalStatus.Up )
                 {
-                    IPInterfaceProperties IPIF = network.GetIPProperties();
-                    UnicastIPAddressInformationCollection UniIPIF = IPIF.UnicastAddresses;
-
                     // IPアドレスV4
-                    foreach ( UnicastIPAddressInformation UniIPadd in UniIPIF )
+                    foreach ( UnicastIPAddressInformation UniIPadd in network.GetIPProperties().UnicastAddresses )
                     {
                         // Only IPv4 addresses are taken, and the loop stops at the first one. With
                         // several interfaces up, TextBox_Address1 ends up holding the address from
                         // the last interface checked before the outer break, or from the last
                         // interface if there is no break.
-                        if ( UniIPadd.Address.AddressFamily.ToString() == "InterNetwork" )
+                        if ( UniIPadd.Address.AddressFamily == AddressFamily.InterNetwork )
                         {
                             TextBox_Address1.Text = UniIPadd.Address.ToString();
                             sNote = sNote.Replace( "$$", TextBox_Address1.Text );
@@ -152,7 +148,7 @@ namespace DalviTo
                         sData += "Content-Length: " + Encoding.GetEncoding( 932 ).GetByteCount( sSend ) + "\r\n\r\n";
                         sData += sSend;
 
-                        BeSocket.bSend = System.Text.Encoding.Default.GetBytes( sData );
+                        BeSocket.bSend = Encoding.Default.GetBytes( sData );
 
                         BeSocket.iSendPort = 80;
 
@@ -218,8 +214,7 @@ namespace DalviTo
 
         private string LogTime()
         {
-            string sReceive = DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " );
-            return sReceive;
+            return DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " );
         }
 
         private void HistoryBottomView()
@@ -275,7 +270,7 @@ namespace DalviTo
             {
                 // Opened in append mode, so saving to an existing file adds the history after its
                 // current contents.
-                StreamWriter writer = new StreamWriter(  saveFileDialog1.FileName, true, System.Text.Encoding.Default);
+                StreamWriter writer = new StreamWriter(  saveFileDialog1.FileName, true, Encoding.Default);
                 writer.WriteLine( TextBox_History.Text );
                 writer.Close();
             }
@@ -445,7 +440,7 @@ namespace DalviTo
             // "[0d]" is sent as typed.
             for ( int k = 0; k < 256; k++ )
             {
-                string sEntry = "[" + k.ToString( "X2" ).ToUpper() + "]";
+                string sEntry = "[" + k.ToString( "X2" ) + "]";
                 // The loop runs in ascending order, so a character produced by an earlier pass can
                 // combine with the following text into a token that a later pass then replaces.
                 sSend = sSend.Replace( sEntry, ((char)( k < 0x80 ? k : 0xF700 + k )).ToString() );
