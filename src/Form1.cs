@@ -159,10 +159,10 @@ namespace DalviTo
                         {
                             if ( Properties.Settings.Default.URL != DateTime.Now.ToString( "yyyyMMdd" ) )
                             {
-                                string SD = "";  // 送信データ (取得用文字型)
+                                string sLog = "";  // ログ (取得用文字型)
 
                                 // 送受信
-                                sWork = BeSocket.TCP_Client( ref SD );
+                                sWork = BeSocket.TCP_Client( ref sLog );
 
                                 // リターンデータを格納し文字型に変換（画面表示用）
                                 if ( BeSocket.bReceive != null )
@@ -430,10 +430,8 @@ namespace DalviTo
 
         //-------------------------------------------------------------------------------------
 
-        private string SendMake( string sNote )
+        private string SendMake( string sSend )
         {
-            string sSend = sNote;
-
             // Turns each "[XX]" token into the single character with that code, for every XX from
             // 00 to 7F, so "ABC[0D]" becomes "ABC" followed by a CR; 80 to FF become U+F780 to
             // U+F7FF, which SendBytes sends as that byte. Only upper-case hex is matched, so
@@ -623,9 +621,9 @@ namespace DalviTo
             {
                 // Binds the receive socket to the local address shown on screen, not to any
                 // address, so only datagrams sent to that interface arrive.
-                IPEndPoint Api = new IPEndPoint( IPAddress.Parse( BeSocket.sAddress ),
-                                                 BeSocket.iReceivePort );
-                BeSocket.udp = new UdpClient( Api );
+                IPEndPoint endpoint = new IPEndPoint( IPAddress.Parse( BeSocket.sAddress ),
+                                                      BeSocket.iReceivePort );
+                BeSocket.udp = new UdpClient( endpoint );
 
                 // InputOK has checked that the interval is above 0, as the Interval setter needs.
                 Timer_UDP.Interval = int.Parse( TextBox_Interval.Text );
