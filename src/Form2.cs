@@ -1,7 +1,4 @@
 using System;
-using System.IO.Ports;
-using System.Net.Sockets;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace DalviTo

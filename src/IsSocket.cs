@@ -475,10 +475,7 @@ namespace DalviTo
             IPEndPoint endpoint = null;
 
             // UDPdata受信時、Socket配列と送信先を出力
-            byte[] buf = udp.Receive(ref endpoint);
-
-            // 受信データのコピー
-            bReceive = buf;
+            bReceive = udp.Receive(ref endpoint);
 
             // 受信したデータの送信先の取得
             sAddress = endpoint.Address.ToString();

@@ -18,7 +18,7 @@ namespace DalviTo
       string appname = "DalviTo";
 
       // Mutexを作成し、所有権を要求する
-      System.Threading.Mutex mutex = new System.Threading.Mutex(true, appname, out result);
+      Mutex mutex = new Mutex(true, appname, out result);
 
       // 所有権を得られなかった場合
       if (result == false)
